@@ -52,7 +52,6 @@ public class kullaniciverisi : MonoBehaviour {
 		bolum = 1;
 		altinsayisi = PlayerPrefs.GetInt ("altnsys");
 		cansayisi = PlayerPrefs.GetInt ("cnsys");
-		BolumSec ();
 		birincibolum = GameObject.Find ("1bolum");
 		ikincibolum = GameObject.Find ("ikincibolum");
 		ucuncubolum = GameObject.Find ("ucuncubolum");
@@ -60,6 +59,7 @@ public class kullaniciverisi : MonoBehaviour {
 		// Three base lives plus bought lives; for example, cansayisi 2 gives can 5 and cansilik 6.
 		can = 3 + cansayisi;
 		cansilik = can + 1;
+		BolumSec ();
 		sensitivity = 0;
 		ziplamaozellik = 0;
 		range = 0;

@@ -151,7 +151,7 @@ public class supriz : MonoBehaviour
 			case 3:
 				resim.GetComponent<Image>().material = suprizmat3;
 				yazi.text = 1 + string.Empty;
-				parmakkontrol.boz = true;
+				parmakkontrol.IsReversed = true;
 				kazancyazisininyazisi.text = dilalgila.tersyon + " " + dilalgila.uzgunum;
 				kazancyazisininyazisi2.text = dilalgila.tersyon + " " + dilalgila.uzgunum;
 				break;
