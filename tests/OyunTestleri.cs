@@ -34,6 +34,15 @@ public class OyunTestleri {
 	static parmakkontrol Kontrol => Bul ("kontrol").GetComponent<parmakkontrol> ();
 	static tickkoy Magaza => Bul ("magaza").GetComponent<tickkoy> ();
 
+	// The ball hits the object: it is gone at the frame's end, with its particles.
+	static void TopVurur (GameObject g) {
+		int parca = Say ("partukul(Clone)");
+		UnityHost.Contact (Bul ("top"), g);
+		UnityHost.Frames (1);
+		Assert.DoesNotContain (g, UnityHost.Objects);
+		Assert.Equal (parca + 1, Say ("partukul(Clone)"));
+	}
+
 	static void Yeniden () {
 		Application.LoadLevel (0);
 		UnityHost.Frames (2);
@@ -130,15 +139,12 @@ public class OyunTestleri {
 		UnityHost.Frames (1);
 		string[] sozler = { "Gold you won", "Life you won", "Reverse direction sorry", "Jump you won", "Magnet you won", "Back to start sorry" };
 		for (int k = 1; k <= 6; k++) {
-			int altin = kullaniciverisi.altinsayisi, can = kullaniciverisi.can, parca = Say ("partukul(Clone)");
+			int altin = kullaniciverisi.altinsayisi, can = kullaniciverisi.can;
 			Bul ("top").transform.position = new Vector3 (70, 1);
 			Tohum (k);
-			UnityHost.Contact (Bul ("top"), kutular[k - 1]);
-			UnityHost.Frames (1);
+			TopVurur (kutular[k - 1]);
 			Assert.True (Bul ("odulpanel").activeSelf);
 			Assert.Equal (sozler[k - 1], Yazi ("kazancyazi"));
-			Assert.DoesNotContain (kutular[k - 1], UnityHost.Objects);
-			Assert.Equal (parca + 1, Say ("partukul(Clone)"));
 			switch (k) {
 			case 1:
 				Assert.Contains (kullaniciverisi.altinsayisi - altin, new[] { 5, 10, 15 });
@@ -218,10 +224,7 @@ public class OyunTestleri {
 		UnityHost.Frames (1);
 		Assert.True (kus.GetComponent<Animator> ().GetBool ("uc"));
 		Assert.True (kus.transform.position.y > y);
-		UnityHost.Contact (Bul ("top"), kus);
-		UnityHost.Frames (1);
-		Assert.DoesNotContain (kus, UnityHost.Objects);
-		Assert.Equal (1, Say ("partukul(Clone)"));
+		TopVurur (kus);
 	}
 
 	[Fact]
@@ -253,10 +256,7 @@ public class OyunTestleri {
 		UnityHost.Frames (10);
 		Assert.Equal (199f, ucan.transform.position.x, 3);
 		Assert.Equal (0.1f, ucan.transform.position.y, 3);
-		UnityHost.Contact (Bul ("top"), ucan);
-		UnityHost.Frames (1);
-		Assert.DoesNotContain (ucan, UnityHost.Objects);
-		Assert.Equal (1, Say ("partukul(Clone)"));
+		TopVurur (ucan);
 	}
 
 	[Fact]
