@@ -13,7 +13,7 @@ public class Crate : MonoBehaviour {
 		// The name picks the behaviour: "kutu 1" is moved back to ikincibolum, and "kutu" is
 		// replaced by an ikincikutu at ucuncukutu's pose.
 		if (gameObject.name == "kutu 1") {
-			if (transform.position.y < -15) {transform.position = ikincibolum.transform.position; transform.Rotate (0, 0, 0);}
+			if (transform.position.y < -15) {transform.position = ikincibolum.transform.position; transform.rotation = Quaternion.identity;}
 		}
 
 		if (gameObject.name == "kutu") {
