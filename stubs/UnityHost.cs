@@ -41,7 +41,7 @@ namespace UnityEngine {
 				}
 				if (pendingLevel is int level) {
 					pendingLevel = null;
-					Objects.Clear (); started.Clear (); coroutines.Clear (); destroys.Clear ();
+					ClearScene ();
 					Application.loadedLevel = level;
 					Loader (level);
 				}
@@ -57,12 +57,16 @@ namespace UnityEngine {
 		}
 
 		public static void Reset () {
-			Objects.Clear (); started.Clear (); coroutines.Clear (); destroys.Clear ();
+			ClearScene ();
 			pendingLevel = null; Loader = null; Time.time = 0;
 			Application.loadedLevel = 0; Application.systemLanguage = SystemLanguage.English;
 			Input.acceleration = Vector3.zero; Input.touches = new Touch[0];
 			Screen.width = 1920; Screen.height = 1080;
 			PlayerPrefs.DeleteAll (); Random.InitState (0); Social.Active = null;
+		}
+
+		static void ClearScene () {
+			Objects.Clear (); started.Clear (); coroutines.Clear (); destroys.Clear ();
 		}
 
 		static void Send (MonoBehaviour m, string message, params object[] args) =>
