@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class sescikart : MonoBehaviour {
-	public static bool sesleri_kapat;
+	public static bool sesler_acik;
 	public static AudioClip sesac;
 	public AudioClip deneme, arkaplan;
 	public static AudioClip altinses;
@@ -13,10 +13,10 @@ public class sescikart : MonoBehaviour {
 		// The static clips copy the Inspector ones so static methods can play them; they stay null
 		// until this Start runs.
 		altinses = altinses2;
-		// sesleri_kapat true means sound is on, and an "ssck" value of 1 turns it off.
-		sesleri_kapat = true;
-		if (PlayerPrefs.GetInt ("ssck") == 1) {sesleri_kapat = false;}
-		if (sesleri_kapat == false) {transform.GetComponent<AudioSource> ().mute = true;}
+		// An "ssck" value of 1 turns the sound off.
+		sesler_acik = true;
+		if (PlayerPrefs.GetInt ("ssck") == 1) {sesler_acik = false;}
+		if (sesler_acik == false) {transform.GetComponent<AudioSource> ().mute = true;}
 		// When acilis.oyunuilkmiacti is above 1, hareketli plays first, and Update switches to the
 		// normal clip once it ends.
 		if (acilis.oyunuilkmiacti > 1) {
@@ -32,7 +32,7 @@ public class sescikart : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Mute is reapplied every frame, so a change to the static flag takes effect at once.
-		if (sesleri_kapat == false) {transform.GetComponent<AudioSource> ().mute = true;} else
+		if (sesler_acik == false) {transform.GetComponent<AudioSource> ().mute = true;} else
 		{transform.GetComponent<AudioSource> ().mute = false;}
 		if (transform.GetComponent<AudioSource> ().isPlaying == false && acilis.oyunuilkmiacti > 1) {
 			transform.GetComponent<AudioSource> ().clip = normal;
@@ -42,7 +42,7 @@ public class sescikart : MonoBehaviour {
 
 	public static void PlayClickSound()
 	{
-		if (sesleri_kapat == true) {
+		if (sesler_acik == true) {
 			AudioSource.PlayClipAtPoint (sesac, Vector3.zero);
 		}
 	}
@@ -52,7 +52,7 @@ public class sescikart : MonoBehaviour {
 	/// </summary>
 	public void PlayClickSoundFromInstance()
 	{
-		if (sesleri_kapat == true)
+		if (sesler_acik == true)
 		{
 			AudioSource.PlayClipAtPoint (sesac, Vector3.zero);
 		}
@@ -60,7 +60,7 @@ public class sescikart : MonoBehaviour {
 
 	public static void AltinTick()
 	{
-		if (sesleri_kapat == true) {
+		if (sesler_acik == true) {
 			AudioSource.PlayClipAtPoint (altinses, Vector3.zero);
 		}
 	}
