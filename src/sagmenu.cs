@@ -15,7 +15,7 @@ public class sagmenu : MonoBehaviour {
 		ismim2 = "" + ismim;
 		ismim3 = "" + (ismim + 2);
 		if (GameObject.Find (ismim3) == null) {
-			sonkutucuk = "" + ismim3;
+			sonkutucuk = ismim3;
 		}
 	}
 	
