@@ -1,4 +1,4 @@
-// The jobs of ../shared/JOBS.md, each through the scene that the start builds, over the stand-in host.
+// The game's jobs, each through the scene that the start builds, over the stand-in host.
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -49,7 +49,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job1_PlayerDataAndBallSkin () {
+	public void PlayerDataAndBallSkin () {
 		PlayerPrefs.SetInt ("hngtpscld", 3);
 		PlayerPrefs.SetInt ("cnsys", 2);
 		Kur ();
@@ -61,7 +61,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job2_LivesAndLevelRestart () {
+	public void LivesAndLevelRestart () {
 		Kur ();
 		UnityHost.Contact (Bul ("top"), Bul ("zemin"));
 		Kontrol.Jump ();
@@ -87,7 +87,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job3_ButtonSteering () {
+	public void ButtonSteering () {
 		Kur ();
 		Kontrol.IleriSar ();
 		UnityHost.Frames (1);
@@ -102,7 +102,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job4_TiltSteering () {
+	public void TiltSteering () {
 		PlayerPrefs.SetInt ("hko", 2);
 		Kur ();
 		Input.acceleration = new Vector3 (0.5f, 0);
@@ -133,7 +133,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job5_SurpriseBoxes () {
+	public void SurpriseBoxes () {
 		Kur ();
 		var kutular = Enumerable.Range (0, 6).Select (i => UnityEngine.Object.Instantiate (Bul ("supriz"), new Vector3 (70, 1), Quaternion.identity)).ToList ();
 		UnityHost.Frames (1);
@@ -170,7 +170,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job6_Shop () {
+	public void Shop () {
 		PlayerPrefs.SetInt ("altnsys", 400);
 		PlayerPrefs.SetInt ("brnctopscld", 1);
 		Kur ();
@@ -209,7 +209,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job7_Birds () {
+	public void Birds () {
 		Kur (2);
 		var kuslar = UnityHost.Objects.Where (o => o.name == "kusu(Clone)").ToList ();
 		Assert.InRange (kuslar.Count, 1, 9);
@@ -237,7 +237,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job8_Crates () {
+	public void Crates () {
 		Kur ();
 		foreach (var ad in new[] { "kutu", "kutu 1", "sandik(Clone)" }) Bul (ad).transform.position = new Vector3 (0, -20);
 		UnityHost.Frames (1);
@@ -249,7 +249,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job9_FlyingObstacle () {
+	public void FlyingObstacle () {
 		Kur ();
 		var ucan = Bul ("ucan");
 		ucan.transform.eulerAngles = new Vector3 (0, 0, 90);
@@ -260,7 +260,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job10_Finish () {
+	public void Finish () {
 		Kur ();
 		var top = Bul ("top");
 		UnityHost.Contact (top, Bul ("bitis"));
@@ -275,7 +275,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job11_MusicAndSounds () {
+	public void MusicAndSounds () {
 		Kur ();
 		Assert.Equal ("normal", Bul ("ses").GetComponent<AudioSource> ().clip.name);
 		Yeniden ();
@@ -295,7 +295,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job12_Language () {
+	public void Language () {
 		Application.systemLanguage = SystemLanguage.Turkish;
 		Kur ();
 		Magaza.TickKoy1 (1);
@@ -307,7 +307,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job13_Leaderboard () {
+	public void Leaderboard () {
 		Kur ();
 		var lider = Bul ("lider").GetComponent<leaderboard> ();
 		lider.GirisYap ();
@@ -319,19 +319,19 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job14_InterstitialAd () {
+	public void InterstitialAd () {
 		Kur (3);
 		Assert.Single (cikti.ToString ().Split ('\n'), l => l.StartsWith ("Interstitial ad shown: AD_UNIT_ID"));
 	}
 
 	[Fact]
-	public void Job15_Analytics () {
+	public void Analytics () {
 		Kur ();
 		Assert.Contains ("Analytics session started: YOUR_UNITY_ANALYTICS_PROJECT_ID", cikti.ToString ());
 	}
 
 	[Fact]
-	public void Job16_MenuRow () {
+	public void MenuRow () {
 		Kur ();
 		Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2 (500, 0) } };
 		UnityHost.Frames (1);
@@ -356,7 +356,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job17_CreditsScroll () {
+	public void CreditsScroll () {
 		Kur ();
 		Assert.Equal (new Vector3 (0, -98), Konum ("logo"));
 		Assert.Equal (new Vector3 (10, -338), Konum ("Segment1"));
@@ -367,7 +367,7 @@ public class OyunTestleri {
 	}
 
 	[Fact]
-	public void Job18_ParticlesAndBirdColour () {
+	public void ParticlesAndBirdColour () {
 		Kur (2);
 		Assert.Equal ("mavi", Bul ("kusu(Clone)").GetComponent<SkinnedMeshRenderer> ().material.name);
 		var parca = UnityEngine.Object.Instantiate (Bul ("ucan").GetComponent<ForwardFlyer> ().partukulse, Vector3.zero, Quaternion.identity);
